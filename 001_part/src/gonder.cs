@@ -25,12 +25,12 @@ public class gonder : MonoBehaviour {
 	}
 	void  Update (){
 		
-		// Bonus goes to the first filled slot from 7 to 10, so a word reaching slot 7 earns 0.5
-		// whatever the later slots hold; under seven letters it is 0.
-		if(GameObject.Find("bosluk7").guiText.text!="_")ekpuan=0.5f;
-		else if(GameObject.Find("bosluk8").guiText.text!="_")ekpuan=1;
+		// Bonus goes to the last filled slot from 10 down to 7: 5, 2, 1 or 0.5 for a word reaching
+		// slot 10, 9, 8 or 7; under seven letters it is 0.
+		if(GameObject.Find("bosluk10").guiText.text!="_")ekpuan=5;
 		else if(GameObject.Find("bosluk9").guiText.text!="_")ekpuan=2;
-		else if(GameObject.Find("bosluk10").guiText.text!="_")ekpuan=5;
+		else if(GameObject.Find("bosluk8").guiText.text!="_")ekpuan=1;
+		else if(GameObject.Find("bosluk7").guiText.text!="_")ekpuan=0.5f;
 		else ekpuan=0;
 		
 	}

@@ -25,10 +25,10 @@ public class gonderonline : MonoBehaviour {
 	}
 	void  Update (){
 		
-		if(GameObject.Find("bosluk7").guiText.text!="_")ekpuan=0.5f;
-		else if(GameObject.Find("bosluk8").guiText.text!="_")ekpuan=1;
+		if(GameObject.Find("bosluk10").guiText.text!="_")ekpuan=5;
 		else if(GameObject.Find("bosluk9").guiText.text!="_")ekpuan=2;
-		else if(GameObject.Find("bosluk10").guiText.text!="_")ekpuan=5;
+		else if(GameObject.Find("bosluk8").guiText.text!="_")ekpuan=1;
+		else if(GameObject.Find("bosluk7").guiText.text!="_")ekpuan=0.5f;
 		else ekpuan=0;
 		
 	}

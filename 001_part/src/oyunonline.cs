@@ -157,16 +157,15 @@ void Update () {
      GameObject.Find("giris").transform.localScale = girisScale;
      GameObject.Find("giris").animation.enabled = true;
      GameObject.Find("gerisayim").guiTexture.enabled = true;
-      // The countdown runs over later frames, while the flags below are reset right away. oyun is
-      // set true again here, so a racer still past x >= 9 during the countdown could score a
-      // second stage.
+      // The countdown runs over later frames, while the flags below are reset right away. oyun
+      // stays false until gerisay ends, so a racer still past x >= 9 during the countdown scores
+      // no second stage.
       StartCoroutine(gerisay());
      GameObject.Find("etap").guiText.text = etap+"/3";
 
    etapbitti=false;
     MultiPlayerGame.basadon=false;
     forbitti=false;
-    oyun=true;
     }
 
  // This block runs every frame after the match ends, re-enabling and repositioning the same texts
@@ -252,7 +251,7 @@ public void kelimeSil()
   if(GameObject.Find("kelime1")){
   GameObject.Find("kelime1").guiText.text="kelime";
   GameObject.Find("kelime1").name="kelime";
-  gonder.sayi=0.1f;
+  gonderonline.sayi=0.1f;
   }
 }
 

@@ -26,6 +26,10 @@ public class giris : MonoBehaviour {
 	void Update () {
 		// Polled every frame; only the exact string "girisyapildi" moves on to menu.
 		if(GPGSUnityPlugin.response=="girisyapildi")
+		{
+			PlayerPrefs.SetInt("gpgiris",1);
+			PlayerPrefs.Save();
 			Application.LoadLevel("menu");
+		}
 	}
 }

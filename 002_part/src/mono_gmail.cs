@@ -26,7 +26,7 @@ public class mono_gmail : MonoBehaviour {
 		/// </summary>
 		//alttaki ssl true kullanmamizin sebebi port 587 oldugundandir.
 		//587 port ssl tls'li mail icin en iyi kullanilan gmail portudur.
-        System.Net.Mail.SmtpClient smtpServer = new System.Net.Mail.SmtpClient("smtp.gmail.com");
+        System.Net.Mail.SmtpClient smtpServer = new System.Net.Mail.SmtpClient(System.Environment.GetEnvironmentVariable("SMTP_SUNUCU") ?? "smtp.gmail.com");
         //Smtpserver degiskenin portu Gmail icin 587 olmak zorunda.
 		//Port nedir internet protokulllerinin üzerinde mi altinda mi calistigini belirtir. Sayilardan olusur. Mesela ssl port 443.
         smtpServer.Port = 587;
