@@ -18,7 +18,7 @@ namespace UnityEngine {
 		public static implicit operator bool(Object o) { return !ReferenceEquals(o, null) && !o.yokEdildi; }
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) {
-			GameObject asil = original as GameObject ?? ((Component)original).gameObject;
+			GameObject asil = (GameObject)original;
 			GameObject kopya = new GameObject(asil.name + "(Clone)");
 			kopya.tag = asil.tag;
 			kopya.transform.localPosition = position;
@@ -29,8 +29,7 @@ namespace UnityEngine {
 
 		public static void Destroy(Object obj) {
 			obj.yokEdildi = true;
-			if (obj is GameObject g) Motor.sahne.Remove(g);
-			else if (obj is Component b) b.gameObject.bilesenler.Remove(b);
+			Motor.sahne.Remove(obj as GameObject);
 		}
 	}
 
