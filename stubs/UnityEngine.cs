@@ -334,7 +334,7 @@ namespace UnityEngine {
 
 		public static void Kare() {
 			foreach (MonoBehaviour m in Davranislar().Where(m => !m.uyandi)) { m.uyandi = true; Cagir(m, "Awake"); }
-			foreach (MonoBehaviour m in Davranislar().Where(m => !m.basladi)) { m.basladi = true; Cagir(m, "Start"); }
+			foreach (MonoBehaviour m in Davranislar().Where(m => !m.basladi)) { m.basladi = true; if (Cagir(m, "Start") is IEnumerator r) m.StartCoroutine(r); }
 			foreach (string yontem in new[] { "Update", "LateUpdate", "OnGUI" })
 				foreach (MonoBehaviour m in Davranislar())
 					if (m.enabled && m.basladi && m.gameObject) Cagir(m, yontem);

@@ -56,14 +56,27 @@ public class DigerTestleri : SahneTesti {
 		Assert.Equal("hakkinda", Application.loadedLevelName);
 	}
 
+	// The mail goes out while the frames go on, in real time, until it is sent or has failed.
+	static void Gonderilene() {
+		for (int i = 0; i < 500 && Yazi("mesajdurumu") == "Kelime Gönderiliyor.."; i++) {
+			System.Threading.Thread.Sleep(20);
+			Motor.Kare();
+		}
+	}
+
 	[Fact]
 	public void EksikKelimePostaylaGider() {
 		Environment.SetEnvironmentVariable("SMTP_SUNUCU", "localhost");
+		Yukle("ayarlar");
+		Motor.Tikla(255, 358);
+		Motor.Yaz("kalem");
+		// With no server the send fails, and the text says so.
+		Dokun("gonder");
+		Gonderilene();
+		Assert.Equal("Kelime Gönderilemedi!", Yazi("mesajdurumu"));
 		using (SmtpSunucu sunucu = new SmtpSunucu()) {
-			Yukle("ayarlar");
-			Motor.Tikla(255, 358);
-			Motor.Yaz("kalem");
 			Dokun("gonder");
+			Gonderilene();
 			Assert.Contains("kalem", Assert.Single(sunucu.gelenler).TextBody);
 			Assert.Equal("Kelime Gönderildi, Teşekkürler!", Yazi("mesajdurumu"));
 			Motor.Calistir(5);
@@ -75,6 +88,7 @@ public class DigerTestleri : SahneTesti {
 	public void Reklamlar() {
 		int gosterilen = Advertisement.gosterilen;
 		Yukle("menu");
+		Motor.Calistir(1.1f);
 		Assert.Equal(gosterilen + 1, Advertisement.gosterilen);
 
 		PlayerPrefs.SetInt("skor", 4);

@@ -59,8 +59,11 @@ public class OnlineTestleri : SahneTesti {
 	public void YediHarfliKelimeBasarimVeSkorVerir() {
 		Yukle("online");
 		float x = X("oyuncu");
-		Gonder("TELEFON");
-		// 7 letters, 14 points, and the bonus of slot 7.
+		Yerlestir("TELEFON");
+		Dokun("gonder");
+		Dokun("gonder");
+		Motor.Calistir(1.2f);
+		// Sent once: 7 letters, 14 points, and the bonus of slot 7.
 		Assert.Equal(x + 0.125f * 7 + 0.125f * 14 + 0.5f, X("oyuncu"), 3);
 		Assert.Contains("ACHIEVEMENT_ID_7_LETTERS", GPGSUnityPlugin.basarimlar);
 		Assert.Equal(5, PlayerPrefs.GetInt("skor"));

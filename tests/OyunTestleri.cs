@@ -38,6 +38,8 @@ public class OyunTestleri : SahneTesti {
 		Yerlestir("ARABA");
 		Dokun("gonder");
 		Assert.Equal(Color.white, Arka(1));
+		// A second send while the tiles flash scores nothing more.
+		Dokun("gonder");
 		Motor.Calistir(1);
 		// 5 letters, 7 points, no bonus.
 		Assert.Equal(x + 0.125f * 5 + 0.125f * 7, X("oyuncu"), 3);

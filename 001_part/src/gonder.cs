@@ -19,6 +19,7 @@ public class gonder : MonoBehaviour {
 	public float ekpuan;
 
 	public int toplamkelimepuan;
+	bool gonderiliyor;
 
 	void Start (){
 		sayi=0.1f;
@@ -45,8 +46,9 @@ public class gonder : MonoBehaviour {
 			if(harfler[i].guiText.text!="_")
 				kelime+=harfler[i].guiText.text;
 		}
-		// Single letters and empty selections are never checked against the dictionary.
-		if(kelime.Length>1)
+		// Single letters and empty selections are never checked against the dictionary, nor is
+		// anything sent while the last valid word is still flashing.
+		if(kelime.Length>1&&!gonderiliyor)
 		 StartCoroutine(kelimeBul(kelime));
 		kelime="";
 		
@@ -62,6 +64,9 @@ public class gonder : MonoBehaviour {
 		// spells that letter.
 		if(sozluk.text.Contains("+"+sozcuk.ToLowerInvariant().Replace("i","I")+"+"))
 		 {
+			// The tiles stay until the flash below ends; a send meanwhile is ignored, or the word
+			// would be scored twice.
+			gonderiliyor=true;
 			
 			
 			for(int j=0;j<10;j++)
@@ -146,6 +151,7 @@ public class gonder : MonoBehaviour {
 						if(harfler[i].transform.localPosition.x<(-2.4f))	harfler[i].guiText.color=yesil;
 				 }
 			 }
+			 gonderiliyor=false;
 			 
 			}
 		   else{

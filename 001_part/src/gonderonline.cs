@@ -19,6 +19,7 @@ public class gonderonline : MonoBehaviour {
 	public float ekpuan;
 	
 	public int toplamkelimepuan;
+	bool gonderiliyor;
 	
 	void Start (){
 		sayi=0.1f;
@@ -41,7 +42,7 @@ public class gonderonline : MonoBehaviour {
 			if(harfler[i].guiText.text!="_")
 				kelime+=harfler[i].guiText.text;
 		}
-		if(kelime.Length>1)
+		if(kelime.Length>1&&!gonderiliyor)
 			StartCoroutine(kelimeBul(kelime));
 		kelime="";
 		
@@ -62,6 +63,7 @@ public class gonderonline : MonoBehaviour {
 		// dictionary spelling.
 		if(sozluk.text.Contains("+"+sozcuk.ToLowerInvariant().Replace("i","I")+"+"))
 		{
+			gonderiliyor=true;
 			
 			
 			for(int j=0;j<10;j++)
@@ -165,6 +167,7 @@ public class gonderonline : MonoBehaviour {
 					if(harfler[i].transform.localPosition.x<(-2.4f))	harfler[i].guiText.color=yesil;
 				}
 			}
+			gonderiliyor=false;
 			
 		}
 		else{

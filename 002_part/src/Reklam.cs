@@ -1,14 +1,15 @@
 using UnityEngine;
+using System.Collections;
 using UnityEngine.Advertisements;
 
 public class Reklam : MonoBehaviour {
 	// Use this for initialization
-	void Start () {
+	IEnumerator Start () {
 		Advertisement.Initialize("YOUR_GAME_ID", false);
-		// Show runs only if an ad is already loaded when this first frame starts; otherwise no ad
-		// is shown.
-		if (Advertisement.isReady())
-			Advertisement.Show();
+		// The ad loads over later frames; it is shown once it is ready.
+		while (!Advertisement.isReady())
+			yield return null;
+		Advertisement.Show();
 	}
 	
 	// Update is called once per frame

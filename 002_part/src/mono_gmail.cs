@@ -8,9 +8,7 @@ public class mono_gmail : MonoBehaviour {
 	/// </summary>
 	IEnumerator OnMouseDown () //Tiklama oldugunda.
 	{
-		GameObject.Find("buton").audio.Play();
-		// Send below runs before any yield, so the frame is blocked until it returns and this text
-		// may never be drawn.
+		if(PlayerPrefs.GetInt("ses")==1)GameObject.Find("buton").audio.Play();
 		GameObject.Find("mesajdurumu").guiText.text="Kelime Gönderiliyor..";
 		System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage();
         mail.From = new System.Net.Mail.MailAddress("feedback@mail.example");
@@ -36,10 +34,22 @@ public class mono_gmail : MonoBehaviour {
         smtpServer.EnableSsl = true;
 		//http://msdn.microsoft.com/en-us/library/office/system.net.security.remotecertificatevalidationcallback.aspx
 		System.Net.ServicePointManager.ServerCertificateValidationCallback= delegate(object s,System.Security.Cryptography.X509Certificates.X509Certificate certificate,System.Security.Cryptography.X509Certificates.X509Chain chain,System.Net.Security.SslPolicyErrors sslPolicyErrors){return sslPolicyErrors==System.Net.Security.SslPolicyErrors.None;};    
-        // If Send throws, the coroutine stops here and the status text stays on "Gönderiliyor".
-        smtpServer.Send(mail);
+		// The mail goes out in the background; the frames go on until it is sent or has failed.
+		System.ComponentModel.AsyncCompletedEventArgs sonuc=null;
+		smtpServer.SendCompleted+=delegate(object gonderen,System.ComponentModel.AsyncCompletedEventArgs e){sonuc=e;};
+        smtpServer.SendAsync(mail,null);
+		while(sonuc==null)
+			yield return null;
+		if(sonuc.Error!=null)
+		{
+			Debug.Log(sonuc.Error.Message);
+			GameObject.Find("mesajdurumu").guiText.text="Kelime Gönderilemedi!";
+		}
+		else
+		{
         Debug.Log("success");
 		GameObject.Find("mesajdurumu").guiText.text="Kelime Gönderildi, Teşekkürler!";
+		}
 		yield return new WaitForSeconds(5f);
 		GameObject.Find("mesajdurumu").guiText.text=string.Empty;
 	}
