@@ -286,64 +286,64 @@ public IEnumerator gerisay(){
 /// letter can appear more than once.
 /// </summary>
 public static void Yenile(){
- oyunonline.random1 = Random.Range(0, 8);
+ oyunonline.random1 = Random.Range(0, sesliharfler.Length);
  GameObject.Find("harf1").guiText.text = sesliharfler[random1];
 
  GameObject.Find("h1").animation.Play();
- oyunonline.random1 = Random.Range(0, 8);
+ oyunonline.random1 = Random.Range(0, sesliharfler.Length);
  GameObject.Find("harf12").guiText.text = sesliharfler[random1];
 
  GameObject.Find("h12").animation.Play();
-  oyunonline.random1 = Random.Range(0, 8);
+  oyunonline.random1 = Random.Range(0, sesliharfler.Length);
  GameObject.Find("harf9").guiText.text = sesliharfler[random1];
 
  GameObject.Find("h9").animation.Play();
-  oyunonline.random1 = Random.Range(0, 8);
+  oyunonline.random1 = Random.Range(0, sesliharfler.Length);
  GameObject.Find("harf5").guiText.text = sesliharfler[random1];
 
  GameObject.Find("h5").animation.Play();
-  oyunonline.random1 = Random.Range(0, 8);
+  oyunonline.random1 = Random.Range(0, sesliharfler.Length);
  GameObject.Find("harf8").guiText.text = sesliharfler[random1];
 
  GameObject.Find("h8").animation.Play();
-  oyunonline.random1 = Random.Range(0, 8);
+  oyunonline.random1 = Random.Range(0, sesliharfler.Length);
  GameObject.Find("harf6").guiText.text = sesliharfler[random1];
  GameObject.Find("h6").animation.Play();
- oyunonline.random2 = Random.Range(0, 20);
+ oyunonline.random2 = Random.Range(0, sessizharfler.Length);
  GameObject.Find("harf2").guiText.text = sessizharfler[random2];
  GameObject.Find("h2").animation.Play();
-  oyunonline.random2 = Random.Range(0, 20);
+  oyunonline.random2 = Random.Range(0, sessizharfler.Length);
  GameObject.Find("harf3").guiText.text = sessizharfler[random2];
  GameObject.Find("h3").animation.Play();
-  oyunonline.random2 = Random.Range(0, 20);
+  oyunonline.random2 = Random.Range(0, sessizharfler.Length);
  GameObject.Find("harf4").guiText.text = sessizharfler[random2];
 
  GameObject.Find("h4").animation.Play();
-  oyunonline.random2 = Random.Range(0, 20);
+  oyunonline.random2 = Random.Range(0, sessizharfler.Length);
  GameObject.Find("harf10").guiText.text = sessizharfler[random2];
  GameObject.Find("h10").animation.Play();
-  oyunonline.random2 = Random.Range(0, 20);
+  oyunonline.random2 = Random.Range(0, sessizharfler.Length);
  GameObject.Find("harf11").guiText.text = sessizharfler[random2];
 
  GameObject.Find("h11").animation.Play();
-  oyunonline.random2 = Random.Range(0, 20);
+  oyunonline.random2 = Random.Range(0, sessizharfler.Length);
  GameObject.Find("harf7").guiText.text = sessizharfler[random2];
 
  GameObject.Find("h7").animation.Play();
 
-  oyunonline.random2 = Random.Range(0, 20);
+  oyunonline.random2 = Random.Range(0, sessizharfler.Length);
  GameObject.Find("harf13").guiText.text = sessizharfler[random2];
 
  GameObject.Find("h13").animation.Play();
-  oyunonline.random2 = Random.Range(0, 20);
+  oyunonline.random2 = Random.Range(0, sessizharfler.Length);
  GameObject.Find("harf14").guiText.text = sessizharfler[random2];
 
  GameObject.Find("h14").animation.Play();
-  oyunonline.random2 = Random.Range(0, 20);
+  oyunonline.random2 = Random.Range(0, sessizharfler.Length);
  GameObject.Find("harf15").guiText.text = sessizharfler[random2];
 
  GameObject.Find("h15").animation.Play();
-  oyunonline.random2 = Random.Range(0, 20);
+  oyunonline.random2 = Random.Range(0, sessizharfler.Length);
  GameObject.Find("harf16").guiText.text = sessizharfler[random2];
 
  GameObject.Find("h16").animation.Play();
