@@ -13,13 +13,9 @@ public class animasyon : MonoBehaviour {
 
 	// Use this for initialization
 	void  Start (){
-		float x = 0.75f;
 		Vector3 pos = transform.localPosition;
-		pos.x = x;
-		transform.localPosition = pos;
-		float y = 0.92f;
-		pos = transform.localPosition;
-		pos.y = y;
+		pos.x = 0.75f;
+		pos.y = 0.92f;
 		transform.localPosition = pos;
 		anim=true;
 	}
@@ -38,13 +34,9 @@ public class animasyon : MonoBehaviour {
 		guiTexture.texture = frames[index];
 		yield return new WaitForSeconds(1);
 		guiTexture.texture =bayrak;
-		float x = 0.815f;
 		Vector3 pos = transform.localPosition;
-		pos.x = x;
-		transform.localPosition = pos;
-		float y = 0.88f;
-		pos = transform.localPosition;
-		pos.y = y;
+		pos.x = 0.815f;
+		pos.y = 0.88f;
 		transform.localPosition = pos;
 		anim=false;
 		}

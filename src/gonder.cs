@@ -73,18 +73,18 @@ public class gonder : MonoBehaviour {
 			{
 				if(harfler[j].guiText.text!="_")
 				{
-						(harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).guiTexture.color=Color.white;
+						harfler[j].GetComponentInParent<GUITexture>().color=Color.white;
 						// The short wait between tiles makes them flash white one after another
 						// before taking their position colour.
 						yield return new WaitForSeconds(0.1f);
 						// The tile colour depends on the parent x position in steps of 0.1 from
 						// -2.4 to -2.1; values exactly on -2.3 or -2.2, or at -2.1 or above, keep
 						// white.
-						if((harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).transform.localPosition.x<(-2.4f))	(harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).guiTexture.color=Color.gray;
-						else if((harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).transform.localPosition.x==(-2.4f))	(harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).guiTexture.color=ybes;
-						else if(-2.4f<(harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).transform.localPosition.x&&(harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).transform.localPosition.x<(-2.3f))(harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).guiTexture.color=elli;
-						else if(-2.3f<(harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).transform.localPosition.x&&(harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).transform.localPosition.x<(-2.2f))(harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).guiTexture.color=yuz;
-						else if(-2.2f<(harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).transform.localPosition.x&&(harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).transform.localPosition.x<(-2.1f))(harfler[j].GetComponentInParent(typeof(GUITexture)) as GUITexture).guiTexture.color=iyelli;
+						if(harfler[j].GetComponentInParent<GUITexture>().transform.localPosition.x<(-2.4f))	harfler[j].GetComponentInParent<GUITexture>().color=Color.gray;
+						else if(harfler[j].GetComponentInParent<GUITexture>().transform.localPosition.x==(-2.4f))	harfler[j].GetComponentInParent<GUITexture>().color=ybes;
+						else if(-2.4f<harfler[j].GetComponentInParent<GUITexture>().transform.localPosition.x&&harfler[j].GetComponentInParent<GUITexture>().transform.localPosition.x<(-2.3f))harfler[j].GetComponentInParent<GUITexture>().color=elli;
+						else if(-2.3f<harfler[j].GetComponentInParent<GUITexture>().transform.localPosition.x&&harfler[j].GetComponentInParent<GUITexture>().transform.localPosition.x<(-2.2f))harfler[j].GetComponentInParent<GUITexture>().color=yuz;
+						else if(-2.2f<harfler[j].GetComponentInParent<GUITexture>().transform.localPosition.x&&harfler[j].GetComponentInParent<GUITexture>().transform.localPosition.x<(-2.1f))harfler[j].GetComponentInParent<GUITexture>().color=iyelli;
 				}
 			}
 			
@@ -103,7 +103,7 @@ public class gonder : MonoBehaviour {
 			 // Once there are more than eight tagged entries, the ninth found is destroyed, and
 			 // entries 1 to 7 get fixed colours by their index in the search result.
 			 if(kelimeler.Length >8)
-			  		Destroy(kelimeler[8].gameObject);
+			  		Destroy(kelimeler[8]);
 			 if(i>=1)kelimeler[1].guiText.color=Color.cyan;
 			 if(i>=2)kelimeler[2].guiText.color=Color.green;
 			 if(i>=3)kelimeler[3].guiText.color=Color.yellow;
@@ -120,7 +120,7 @@ public class gonder : MonoBehaviour {
 			
 			GameObject[] kelimepuanlari = GameObject.FindGameObjectsWithTag("kelimepuani");
 			for (int i =0;i<kelimepuanlari.Length;i++)
-			 toplamkelimepuan+=(int)UnityScript.Lang.UnityBuiltins.parseInt(kelimepuanlari[i].guiText.text);
+			 toplamkelimepuan+=UnityScript.Lang.UnityBuiltins.parseInt(kelimepuanlari[i].guiText.text);
 			
 			Debug.Log(toplamkelimepuan);
 			
@@ -160,7 +160,7 @@ public class gonder : MonoBehaviour {
 			for(int i=0;i<10;i++)
 			{
 				if(harfler[i].guiText.text!="_")
-				 (harfler[i].GetComponentInParent(typeof(GUITexture)) as GUITexture).guiTexture.color=yanlis;
+				 harfler[i].GetComponentInParent<GUITexture>().color=yanlis;
 			}
 		   }
 		 

@@ -220,7 +220,7 @@ public class oyun : MonoBehaviour {
 			boslukgos[b].guiText.text = "_";
 			// Blank slots whose parent sits left of x = -2.4 are tinted gray.
 			if(boslukgos[b].GetComponentInParent<GUITexture>().transform.localPosition.x < -2.4f)
-				boslukgos[b].GetComponentInParent<GUITexture>().guiTexture.color = Color.gray;
+				boslukgos[b].GetComponentInParent<GUITexture>().color = Color.gray;
 		}
 	}
 }

@@ -26,8 +26,7 @@ public class oyunbittipaylas : MonoBehaviour {
 			// leaderboard.
 			PlayerPrefs.SetInt("skor",skor+1);
 			PlayerPrefs.Save();
-			int skorr = PlayerPrefs.GetInt("skor");
-			GPGSUnityPlugin.SubmitScore("LEADERBOARD_ID", (long)skorr);
+			GPGSUnityPlugin.SubmitScore("LEADERBOARD_ID", PlayerPrefs.GetInt("skor"));
 			GameObject.Find("paylasyazi").guiText.text = "Skorun Eklendi, Tebrikler !";
 			ekle=true;
 		}

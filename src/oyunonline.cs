@@ -32,7 +32,7 @@ void Start () {
  // Puts the player back at the start line; a stage is decided by crossing x >= 9, so each race
  // covers 19 units.
  Vector3 oyuncuPos = oyuncu1.transform.localPosition;
- oyuncuPos.x = 0-10;
+ oyuncuPos.x = -10;
  oyuncu1.transform.localPosition = oyuncuPos;
  Screen.sleepTimeout = SleepTimeout.NeverSleep;
  GameObject.Find("basla").guiText.enabled = true;
@@ -145,7 +145,7 @@ void Update () {
     // when the countdown finishes.
     MultiPlayerGame.basadon=true;
     Vector3 oyuncuPos = oyuncu1.transform.localPosition;
-    oyuncuPos.x = 0-10;
+    oyuncuPos.x = -10;
     oyuncu1.transform.localPosition = oyuncuPos;
      GameObject.Find("bitti").guiText.enabled = true;
      Vector3 bittiPos = GameObject.Find("bitti").transform.localPosition;
@@ -183,25 +183,15 @@ void Update () {
      GameObject.Find("tekrar").guiText.enabled = true;
      GameObject.Find("tekrar").guiText.fontSize = Screen.width/25;
      Vector3 skor1Pos = GameObject.Find("skor1").transform.localPosition;
-     // Each axis is read and written back separately, which avoids keeping a stale copy of the
-     // position between steps.
      skor1Pos.z = 20;
-     GameObject.Find("skor1").transform.localPosition = skor1Pos;
-     skor1Pos = GameObject.Find("skor1").transform.localPosition;
      skor1Pos.x = 0.42f;
-     GameObject.Find("skor1").transform.localPosition = skor1Pos;
-     skor1Pos = GameObject.Find("skor1").transform.localPosition;
      skor1Pos.y = 0.57f;
      GameObject.Find("skor1").transform.localPosition = skor1Pos;
      GameObject.Find("skor1").guiText.fontSize = Screen.width/15;
      GameObject.Find("skor2").guiText.fontSize = Screen.width/15;
      Vector3 skor2Pos = GameObject.Find("skor2").transform.localPosition;
      skor2Pos.z = 20;
-     GameObject.Find("skor2").transform.localPosition = skor2Pos;
-     skor2Pos = GameObject.Find("skor2").transform.localPosition;
      skor2Pos.x = 0.57f;
-     GameObject.Find("skor2").transform.localPosition = skor2Pos;
-     skor2Pos = GameObject.Find("skor2").transform.localPosition;
      skor2Pos.y = 0.57f;
      GameObject.Find("skor2").transform.localPosition = skor2Pos;
 	 // The result title is only set for a win or a loss; with equal scores it keeps the last
@@ -268,13 +258,12 @@ public IEnumerator gerisay(){
 	  yield return new WaitForSeconds(2);
      GameObject.Find("gerisayim").guiTexture.enabled = false;
      GameObject.Find("bitti").guiText.enabled = false;
-     float a=0.7f;
      Vector3 bittiPos = GameObject.Find("bitti").transform.localPosition;
-     bittiPos.y = a;
+     bittiPos.y = 0.7f;
      GameObject.Find("bitti").transform.localPosition = bittiPos;
      GameObject.Find("giris").animation.Play();
      Vector3 oyuncuPos = oyuncu1.transform.localPosition;
-     oyuncuPos.x = 0-10;
+     oyuncuPos.x = -10;
      oyuncu1.transform.localPosition = oyuncuPos;
       MultiPlayerGame.basadon=true;
     kelimeSil();
@@ -358,7 +347,7 @@ public static void Yenile(){
   // Blank slots placed left of x = -2.4 are greyed. The slot itself is reset to "_" for every
   // slot.
   if(g[l].GetComponentInParent<GUITexture>().transform.localPosition.x<-2.4f)
-    g[l].GetComponentInParent<GUITexture>().guiTexture.color=Color.gray;
+    g[l].GetComponentInParent<GUITexture>().color=Color.gray;
  }
 }
 }

@@ -39,10 +39,10 @@ gonder.skor=0;
  GameObject.Find("tekrar").guiText.enabled =false;
  Vector3 pos1 = oyuncu1.transform.localPosition;
  // Both racers go back to x = -10, the same start line oyunonline uses.
- pos1.x = 0-10;
+ pos1.x = -10;
  oyuncu1.transform.localPosition = pos1;
  Vector3 pos2 = oyuncu2.transform.localPosition;
- pos2.x = 0-10;
+ pos2.x = -10;
  oyuncu2.transform.localPosition = pos2;
 }
 }

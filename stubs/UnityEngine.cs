@@ -37,7 +37,6 @@ namespace UnityEngine {
 		internal List<Component> bilesenler = new List<Component>();
 		public string tag = "Untagged";
 		public Transform transform { get; }
-		public GameObject gameObject { get { return this; } }
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
@@ -96,7 +95,6 @@ namespace UnityEngine {
 		public AudioSource audio { get { return gameObject.audio; } }
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 		public T GetComponentInParent<T>() where T : Component { return gameObject.GetComponentInParent<T>(); }
-		public Component GetComponentInParent(Type type) { return gameObject.GetComponentInParent(type); }
 	}
 
 	public class Behaviour : Component {
