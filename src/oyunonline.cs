@@ -86,10 +86,10 @@ void Start () {
  GameObject.Find("bosluk8").guiText.fontSize = Screen.width/25;
  GameObject.Find("bosluk9").guiText.fontSize = Screen.width/25;
  GameObject.Find("bosluk10").guiText.fontSize = Screen.width/25;
- GameObject[] a = GameObject.FindGameObjectsWithTag("puan");
- // Assumes at least 16 objects tagged "puan"; with fewer, a[q] throws once q passes the end of the
+ GameObject[] gos = GameObject.FindGameObjectsWithTag("puan");
+ // Assumes at least 16 objects tagged "puan"; with fewer, gos[q] throws once q passes the end of the
  // array.
- for (int q=0;q<16;q++)  a[q].transform.guiText.fontSize = Screen.width/40;
+ for (int q=0;q<16;q++)  gos[q].guiText.fontSize = Screen.width/40;
  Yenile();
 }
 
@@ -100,8 +100,8 @@ void Update () {
 
   // Several racers can be past the finish in the same frame, and the result text is written once
   // for each of them.
-  foreach (GameObject ua in oyuncular) {
-            if(ua.transform.localPosition.x>=9)
+  foreach (GameObject yarisci in oyuncular) {
+            if(yarisci.transform.localPosition.x>=9)
             {
 				// Whoever crossed, the stage is scored by the player's own position: at x >= 9 the
 				// player wins the stage, otherwise the opponent does.
@@ -210,32 +210,32 @@ void Update () {
  // currently shown. Letters not listed here leave their label as it was.
  GameObject[] harf = GameObject.FindGameObjectsWithTag("harf");
    for (int z = 0; z < harf.Length; z++) {
-   GameObject i=harf[z];
-   if(i.guiText.text=="A"||i.guiText.text=="E"||i.guiText.text=="İ"||i.guiText.text=="K"||i.guiText.text=="L"||i.guiText.text=="N"||i.guiText.text=="R"||i.guiText.text=="T")
-     GameObject.Find(i.name+"puan").guiText.text="1";
-   else if(i.guiText.text=="I"||i.guiText.text=="M"||i.guiText.text=="O"||i.guiText.text=="S"||i.guiText.text=="U")
-     GameObject.Find(i.name+"puan").guiText.text="2";
-   else if(i.guiText.text=="B"||i.guiText.text=="D"||i.guiText.text=="Ü"||i.guiText.text=="Y")
-     GameObject.Find(i.name+"puan").guiText.text="3";
-   else if(i.guiText.text=="C"||i.guiText.text=="Ç"||i.guiText.text=="Ş"||i.guiText.text=="Z")
-     GameObject.Find(i.name+"puan").guiText.text="4";
-   else if(i.guiText.text=="G"||i.guiText.text=="H"||i.guiText.text=="P")
-     GameObject.Find(i.name+"puan").guiText.text="5";
-   else if(i.guiText.text=="F"||i.guiText.text=="Ö"||i.guiText.text=="V")
-     GameObject.Find(i.name+"puan").guiText.text="7";
-   else if(i.guiText.text=="Ğ")
-     GameObject.Find(i.name+"puan").guiText.text="8";
-   else if(i.guiText.text=="J")
-     GameObject.Find(i.name+"puan").guiText.text="10";
+   GameObject go=harf[z];
+   if(go.guiText.text=="A"||go.guiText.text=="E"||go.guiText.text=="İ"||go.guiText.text=="K"||go.guiText.text=="L"||go.guiText.text=="N"||go.guiText.text=="R"||go.guiText.text=="T")
+     GameObject.Find(go.name+"puan").guiText.text="1";
+   else if(go.guiText.text=="I"||go.guiText.text=="M"||go.guiText.text=="O"||go.guiText.text=="S"||go.guiText.text=="U")
+     GameObject.Find(go.name+"puan").guiText.text="2";
+   else if(go.guiText.text=="B"||go.guiText.text=="D"||go.guiText.text=="Ü"||go.guiText.text=="Y")
+     GameObject.Find(go.name+"puan").guiText.text="3";
+   else if(go.guiText.text=="C"||go.guiText.text=="Ç"||go.guiText.text=="Ş"||go.guiText.text=="Z")
+     GameObject.Find(go.name+"puan").guiText.text="4";
+   else if(go.guiText.text=="G"||go.guiText.text=="H"||go.guiText.text=="P")
+     GameObject.Find(go.name+"puan").guiText.text="5";
+   else if(go.guiText.text=="F"||go.guiText.text=="Ö"||go.guiText.text=="V")
+     GameObject.Find(go.name+"puan").guiText.text="7";
+   else if(go.guiText.text=="Ğ")
+     GameObject.Find(go.name+"puan").guiText.text="8";
+   else if(go.guiText.text=="J")
+     GameObject.Find(go.name+"puan").guiText.text="10";
   }
 }
 public void kelimeSil()
 {
 
-  // Keeps one "kelime" object and destroys the rest. If no object has that tag, t[0] throws.
-  GameObject[] t = GameObject.FindGameObjectsWithTag("kelime");
-    t[0].name="kelime1";
-  for (int i = 0; i < t.Length; i++) { if(t[i].name!="kelime1")  Destroy(t[i]);}
+  // Keeps one "kelime" object and destroys the rest. If no object has that tag, kelimeler[0] throws.
+  GameObject[] kelimeler = GameObject.FindGameObjectsWithTag("kelime");
+    kelimeler[0].name="kelime1";
+  for (int i = 0; i < kelimeler.Length; i++) { if(kelimeler[i].name!="kelime1")  Destroy(kelimeler[i]);}
   // Finding the renamed survivor by name guards the reset; after the reset it is renamed "kelime"
   // so the next call can find it by tag and name again.
   if(GameObject.Find("kelime1")){
@@ -337,17 +337,17 @@ public static void Yenile(){
 
  GameObject.Find("h16").animation.Play();
 
- GameObject[] m = GameObject.FindGameObjectsWithTag("kelimepuani");
- for(int x=0;x<m.Length;x++)
-       	m[x].guiText.text="0";
- GameObject[] g = GameObject.FindGameObjectsWithTag("bosluk");
- for(int l=0;l<g.Length;l++)
+ GameObject[] kellepgos = GameObject.FindGameObjectsWithTag("kelimepuani");
+ for(int x=0;x<kellepgos.Length;x++)
+       	kellepgos[x].guiText.text="0";
+ GameObject[] boslukgos = GameObject.FindGameObjectsWithTag("bosluk");
+ for(int l=0;l<boslukgos.Length;l++)
  {
- g[l].guiText.text="_";
+ boslukgos[l].guiText.text="_";
   // Blank slots placed left of x = -2.4 are greyed. The slot itself is reset to "_" for every
   // slot.
-  if(g[l].GetComponentInParent<GUITexture>().transform.localPosition.x<-2.4f)
-    g[l].GetComponentInParent<GUITexture>().color=Color.gray;
+  if(boslukgos[l].GetComponentInParent<GUITexture>().transform.localPosition.x<-2.4f)
+    boslukgos[l].GetComponentInParent<GUITexture>().color=Color.gray;
  }
 }
 }

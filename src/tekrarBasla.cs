@@ -14,15 +14,15 @@ void Update () {
 
 /// <summary>
 /// Replay resets the score, the word and both racers. The word reset repeats kelimeSil's steps,
-/// including the t[0] access that throws when nothing is tagged "kelime".
+/// including the kelimeler[0] access that throws when nothing is tagged "kelime".
 /// </summary>
 void OnMouseDown () {
 if(PlayerPrefs.GetInt("ses")==1) GameObject.Find("buton").audio.Play();
  GameObject.Find("skor").guiText.text="0";
 gonder.skor=0;
- GameObject[] t = GameObject.FindGameObjectsWithTag("kelime");
-    t[0].name="kelime1";
-  for (int i = 0; i < t.Length; i++) { if(t[i].name!="kelime1")  Destroy(t[i]);}
+ GameObject[] kelimeler = GameObject.FindGameObjectsWithTag("kelime");
+    kelimeler[0].name="kelime1";
+  for (int i = 0; i < kelimeler.Length; i++) { if(kelimeler[i].name!="kelime1")  Destroy(kelimeler[i]);}
   if(GameObject.Find("kelime1")){
   GameObject.Find("kelime1").guiText.text="kelime";
   GameObject.Find("kelime1").name="kelime";
