@@ -125,7 +125,7 @@ public class gonderonline : MonoBehaviour {
 			skor+=toplamkelimepuan+sozcuk.Length;
 			GameObject.Find("skor").guiText.text=skor.ToString();
 			
-			//Achievement Kodlarý
+			//Achievement Kodları
 			if(sozcuk.Length==7)
 			{
 				GPGSUnityPlugin.UnlockAchievement("ACHIEVEMENT_ID_7_LETTERS");

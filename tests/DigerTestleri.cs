@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-// Sign-in, name and score, settings, the word suggestion mail and the ads: jobs 13 to 17.
+// Sign-in, name and score, settings, the word suggestion mail and the ads.
 public class DigerTestleri : SahneTesti {
 	[Fact]
 	public void GirisAgVarsaMenuyeGecerYoksaBekler() {

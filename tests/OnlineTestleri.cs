@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// The online race scene, jobs 9 to 12; the opponent's car is moved by hand, as the network would.
+// The online race scene; the opponent's car is moved by hand, as the network would.
 public class OnlineTestleri : SahneTesti {
 	static string Geri() { return Bul("gerisayim").guiTexture.texture.name; }
 

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The offline race scene, jobs 1 to 8.
+// The offline race scene.
 public class OyunTestleri : SahneTesti {
 	[Fact]
 	public void DagitimSesliHarfleriSabitYerlereKoyarVePuanlariYazar() {
